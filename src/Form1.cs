@@ -142,29 +142,27 @@ namespace DesktopWallpaper
     {
       try
       {
-        StringBin sbin = new StringBin();
-
         // Relative paths resolve against the process's current directory, not the executable's
         // folder.
-        sbin.StringFromBinFile("img/2.1.im", arr2KyuEnglish2nd);
-        sbin.StringFromBinFile("img/2.2.im", arr2KyuHanViet2nd);
-        sbin.StringFromBinFile("img/2.3.im", arr2KyuHiragana2nd);
-        sbin.StringFromBinFile("img/2.4.im", arr2KyuKanji2nd);
-        sbin.StringFromBinFile("img/2.5.im", arr2KyuVietnamese2nd);
+        StringFromBinFile("img/2.1.im", arr2KyuEnglish2nd);
+        StringFromBinFile("img/2.2.im", arr2KyuHanViet2nd);
+        StringFromBinFile("img/2.3.im", arr2KyuHiragana2nd);
+        StringFromBinFile("img/2.4.im", arr2KyuKanji2nd);
+        StringFromBinFile("img/2.5.im", arr2KyuVietnamese2nd);
 
-        sbin.StringFromBinFile("img/3.1.im", arr3KyuEnglish2nd);
-        sbin.StringFromBinFile("img/3.2.im", arr3KyuHanViet2nd);
-        sbin.StringFromBinFile("img/3.3.im", arr3KyuHiragana2nd);
-        sbin.StringFromBinFile("img/3.4.im", arr3KyuKanji2nd);
-        sbin.StringFromBinFile("img/3.5.im", arr3KyuVietnamese2nd);
+        StringFromBinFile("img/3.1.im", arr3KyuEnglish2nd);
+        StringFromBinFile("img/3.2.im", arr3KyuHanViet2nd);
+        StringFromBinFile("img/3.3.im", arr3KyuHiragana2nd);
+        StringFromBinFile("img/3.4.im", arr3KyuKanji2nd);
+        StringFromBinFile("img/3.5.im", arr3KyuVietnamese2nd);
 
-        sbin.StringFromBinFile("img/4.1.im", arr4KyuEnglish2nd);
-        sbin.StringFromBinFile("img/4.2.im", arr4KyuHanViet2nd);
-        sbin.StringFromBinFile("img/4.3.im", arr4KyuHiragana2nd);
-        sbin.StringFromBinFile("img/4.4.im", arr4KyuKanji2nd);
-        sbin.StringFromBinFile("img/4.5.im", arr4KyuVietnamese2nd);
+        StringFromBinFile("img/4.1.im", arr4KyuEnglish2nd);
+        StringFromBinFile("img/4.2.im", arr4KyuHanViet2nd);
+        StringFromBinFile("img/4.3.im", arr4KyuHiragana2nd);
+        StringFromBinFile("img/4.4.im", arr4KyuKanji2nd);
+        StringFromBinFile("img/4.5.im", arr4KyuVietnamese2nd);
 
-        sbin.StringFromBinFile("img/0.0.im", arrIdiom2nd);
+        StringFromBinFile("img/0.0.im", arrIdiom2nd);
       }
       catch
       {
