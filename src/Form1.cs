@@ -453,8 +453,8 @@ namespace DesktopWallpaper
       Font fontViet = new Font("Times New Roman", 12);//9
       Font fontHira = new Font("Times New Roman", 15);//9
 
-      bool[] alreadyDone = new bool[arr2KyuKanji2nd.Count];
-      for (int i = 0; i < arr2KyuKanji2nd.Count; i++)
+      bool[] alreadyDone = new bool[Kanji.Count];
+      for (int i = 0; i < Kanji.Count; i++)
         alreadyDone[i] = false;
       alreadyDone[0] = alreadyDone[1] = true;
       

@@ -84,6 +84,18 @@ namespace DesktopWallpaper.Tests
       return new Bitmap(new MemoryStream(File.ReadAllBytes("wallpaper.bmp")));
     }
 
+    /// <summary>
+    /// True when every fourth pixel of the area, across and down, is the colour.
+    /// </summary>
+    private static bool Plain(Bitmap bitmap, Rectangle area, Color color)
+    {
+      for (int y = area.Top; y < area.Bottom; y += 4)
+        for (int x = area.Left; x < area.Right; x += 4)
+          if (bitmap.GetPixel(x, y).ToArgb() != color.ToArgb())
+            return false;
+      return true;
+    }
+
     private static string Desktop(string name)
     {
       using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop"))
@@ -122,6 +134,74 @@ namespace DesktopWallpaper.Tests
       {
         File.Move("0.0.im.aside", "img/0.0.im");
       }
+    }
+
+    [Fact]
+    public void CreateNewImageInEnglishDrawsTheWordsOfALongerList()
+    {
+      Start();
+      // The 4 Kyu list is longer than the 2 Kyu one.
+      Field<RadioButton>("rad4K").PerformClick();
+      Field<Button>("btnSetNewImage").PerformClick();
+
+      using (Bitmap wallpaper = Wallpaper())
+      {
+        Assert.Equal(new Size(1280, 1024), wallpaper.Size);
+        Assert.False(Plain(wallpaper, new Rectangle(0, 0, 1280, 1024), Color.FromArgb(0, 51, 0)));
+      }
+      Assert.True(Field<Button>("btnSaveThisImage").Enabled);
+    }
+
+    [Fact]
+    public void CreateNewImageInVietnameseDrawsTheWordsAndAnIdiom()
+    {
+      Start();
+      Field<RadioButton>("radVnm").PerformClick();
+      Field<RadioButton>("rad3K").PerformClick();
+      Field<RadioButton>("rad_1024_768").PerformClick();
+      Field<Button>("btnSetNewImage").PerformClick();
+
+      using (Bitmap wallpaper = Wallpaper())
+      {
+        Assert.Equal(new Size(1024, 768), wallpaper.Size);
+        Assert.False(Plain(wallpaper, new Rectangle(0, 0, 1024, 660), Color.FromArgb(0, 51, 0)));
+        // The idiom's band, below the last row and above the address.
+        Assert.False(Plain(wallpaper, new Rectangle(50, 670, 500, 50), Color.FromArgb(0, 51, 0)));
+      }
+      Assert.True(Field<Button>("btnSaveThisImage").Enabled);
+    }
+
+    [Fact]
+    public void StyleListWritesTheRegistryAndAppliesTheImage()
+    {
+      Start();
+      ComboBox style = Field<ComboBox>("ddlStyle");
+      string[][] pairs = { new[] { "2", "0" }, new[] { "1", "0" }, new[] { "1", "1" } };
+      foreach (int index in new[] { 0, 2, 1 })
+      {
+        File.Delete("wallpaper.bmp");
+        style.SelectedIndex = index;
+
+        Assert.Equal(pairs[index], new[] { Desktop("WallpaperStyle"), Desktop("TileWallpaper") });
+        Assert.True(File.Exists("wallpaper.bmp"));
+      }
+    }
+
+    [Fact]
+    public void LanguageSwitchRelabelsTheFormAndAppliesTheImageInCenter()
+    {
+      Start();
+      ComboBox style = Field<ComboBox>("ddlStyle");
+      style.SelectedIndex = 2;
+
+      Field<RadioButton>("radVnm").PerformClick();
+      Assert.Equal("Tạo Ảnh Mới", Field<Button>("btnSetNewImage").Text);
+      Assert.Equal("Đặt Giữa Màn Hình", style.Text);
+      Assert.Equal("0", Desktop("TileWallpaper"));
+
+      Field<RadioButton>("radEng").PerformClick();
+      Assert.Equal("Create New Image", Field<Button>("btnSetNewImage").Text);
+      Assert.Equal("Center", style.Text);
     }
   }
 }
