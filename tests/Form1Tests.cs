@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -17,6 +20,8 @@ namespace DesktopWallpaper.Tests
   public class Form1Tests : IDisposable
   {
     private Form1 form;
+    private readonly Timer timer = new Timer { Interval = 200 };
+    private readonly List<Form> dialogs = new List<Form>();
 
     public Form1Tests()
     {
@@ -28,6 +33,7 @@ namespace DesktopWallpaper.Tests
 
     public void Dispose()
     {
+      timer.Dispose();
       if (form != null)
         form.Dispose();
     }
@@ -45,25 +51,33 @@ namespace DesktopWallpaper.Tests
     }
 
     /// <summary>
-    /// Answers the next modal dialog from a timer tick, as a user would, and returns the dialog.
+    /// Answers each modal dialog from a timer tick, as a user would: the nth with the nth action,
+    /// or with the last one. The dialogs are kept in order.
     /// </summary>
-    private static Func<Form> Answer(Action<Form> fill)
+    private void Answer(params Action<Form>[] fills)
     {
-      Form dialog = null;
-      Timer timer = new Timer { Interval = 200 };
       timer.Tick += (s, e) =>
       {
         foreach (Form open in Application.OpenForms)
-          if (open.Modal)
+          if (open.Modal && !dialogs.Contains(open))
           {
-            timer.Stop();
-            dialog = open;
-            fill(open);
+            dialogs.Add(open);
+            fills[Math.Min(dialogs.Count, fills.Length) - 1](open);
             return;
           }
       };
       timer.Start();
-      return () => dialog;
+    }
+
+    private static Action<Form> FileName(string name, string button, int type = 0)
+    {
+      return dialog =>
+      {
+        ComboBox[] boxes = dialog.Controls.OfType<ComboBox>().ToArray();
+        boxes[0].SelectedIndex = type;
+        boxes[1].Text = name;
+        Press(dialog, button);
+      };
     }
 
     private static void Press(Control parent, string text)
@@ -79,21 +93,28 @@ namespace DesktopWallpaper.Tests
       }
     }
 
+    private static string Message(Form box)
+    {
+      return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+    }
+
     private static Bitmap Wallpaper()
     {
       return new Bitmap(new MemoryStream(File.ReadAllBytes("wallpaper.bmp")));
     }
 
-    /// <summary>
-    /// True when every fourth pixel of the area, across and down, is the colour.
-    /// </summary>
-    private static bool Plain(Bitmap bitmap, Rectangle area, Color color)
+    private static bool Any(Bitmap bitmap, Rectangle area, Predicate<Color> match)
     {
-      for (int y = area.Top; y < area.Bottom; y += 4)
-        for (int x = area.Left; x < area.Right; x += 4)
-          if (bitmap.GetPixel(x, y).ToArgb() != color.ToArgb())
-            return false;
-      return true;
+      for (int y = area.Top; y < area.Bottom; y++)
+        for (int x = area.Left; x < area.Right; x++)
+          if (match(bitmap.GetPixel(x, y)))
+            return true;
+      return false;
+    }
+
+    private static bool Drawn(Color pixel)
+    {
+      return pixel.ToArgb() != Color.FromArgb(0, 51, 0).ToArgb();
     }
 
     private static string Desktop(string name)
@@ -123,11 +144,11 @@ namespace DesktopWallpaper.Tests
       File.Move("img/0.0.im", "0.0.im.aside");
       try
       {
-        Func<Form> box = Answer(dialog => Press(dialog, "OK"));
+        Answer(dialog => Press(dialog, "OK"));
         Start();
 
-        Assert.Equal("Errors!", box().Text);
-        Assert.Equal("There are errors in data", box().GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box()));
+        Assert.Equal("Errors!", dialogs.Single().Text);
+        Assert.Equal("There are errors in data", Message(dialogs[0]));
         Assert.False(Field<Button>("btnSetNewImage").Enabled);
       }
       finally
@@ -147,7 +168,7 @@ namespace DesktopWallpaper.Tests
       using (Bitmap wallpaper = Wallpaper())
       {
         Assert.Equal(new Size(1280, 1024), wallpaper.Size);
-        Assert.False(Plain(wallpaper, new Rectangle(0, 0, 1280, 1024), Color.FromArgb(0, 51, 0)));
+        Assert.True(Any(wallpaper, new Rectangle(0, 0, 1280, 1024), Drawn));
       }
       Assert.True(Field<Button>("btnSaveThisImage").Enabled);
     }
@@ -164,9 +185,9 @@ namespace DesktopWallpaper.Tests
       using (Bitmap wallpaper = Wallpaper())
       {
         Assert.Equal(new Size(1024, 768), wallpaper.Size);
-        Assert.False(Plain(wallpaper, new Rectangle(0, 0, 1024, 660), Color.FromArgb(0, 51, 0)));
+        Assert.True(Any(wallpaper, new Rectangle(0, 0, 1024, 660), Drawn));
         // The idiom's band, below the last row and above the address.
-        Assert.False(Plain(wallpaper, new Rectangle(50, 670, 500, 50), Color.FromArgb(0, 51, 0)));
+        Assert.True(Any(wallpaper, new Rectangle(50, 670, 500, 50), Drawn));
       }
       Assert.True(Field<Button>("btnSaveThisImage").Enabled);
     }
@@ -202,6 +223,148 @@ namespace DesktopWallpaper.Tests
       Field<RadioButton>("radEng").PerformClick();
       Assert.Equal("Create New Image", Field<Button>("btnSetNewImage").Text);
       Assert.Equal("Center", style.Text);
+    }
+
+    [Fact]
+    public void SaveWritesTheImageInTheChosenFormat()
+    {
+      string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+      string jpeg = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");
+      Start();
+      Field<Button>("btnSetNewImage").PerformClick();
+      Answer(FileName(png, "Save"), FileName(jpeg, "Save", 1));
+
+      Field<Button>("btnSaveThisImage").PerformClick();
+      Field<Button>("btnSaveThisImage").PerformClick();
+
+      Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(png).Take(4));
+      Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(jpeg).Take(2));
+      File.Delete(png);
+      File.Delete(jpeg);
+    }
+
+    [Fact]
+    public void AboutShowsTheAgreementInTheCurrentLanguageAndOkHidesIt()
+    {
+      Start();
+      GroupBox about = Field<GroupBox>("grpAbout");
+
+      Field<ToolStripMenuItem>("aboutToolStripMenuItem").PerformClick();
+      Assert.True(about.Visible);
+      Assert.StartsWith("\r\nThank you for using", Field<Label>("lblAbout").Text);
+      Field<Button>("btnOk").PerformClick();
+      Assert.False(about.Visible);
+
+      Field<RadioButton>("radVnm").PerformClick();
+      Field<ToolStripMenuItem>("aboutToolStripMenuItem").PerformClick();
+      Assert.True(about.Visible);
+      Assert.StartsWith("\r\nCảm ơn bạn", Field<Label>("lblAbout").Text);
+    }
+
+    [Fact]
+    public void ChosenFontsAndBackgroundAreUsedByTheNextImage()
+    {
+      FieldInfo background = typeof(Form1).GetField("backgroundColor", BindingFlags.NonPublic | BindingFlags.Static);
+      object startColor = background.GetValue(null);
+      Color chosen = Color.Empty;
+      try
+      {
+        Start();
+        // A base colour swatch in the colour dialog, then a font with a colour in each font dialog.
+        Answer(dialog =>
+        {
+          Control swatch = dialog.Controls.Cast<Control>().Single(c => c.GetType().Name == "BaseColorControl").Controls[0];
+          chosen = (Color)swatch.GetType().GetProperty("InternalColor").GetValue(swatch);
+          typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(swatch, new object[] { EventArgs.Empty });
+          Press(dialog, "OK");
+        }, Font("IPAGothic", 9), Font("DejaVu Sans", 10));
+        Field<ToolStripMenuItem>("backgroundColorToolStripMenuItem").PerformClick();
+        Field<ToolStripMenuItem>("japaneseFontToolStripMenuItem").PerformClick();
+        Field<ToolStripMenuItem>("englishFontToolStripMenuItem").PerformClick();
+        Field<Button>("btnSetNewImage").PerformClick();
+
+        using (Bitmap wallpaper = Wallpaper())
+        {
+          Assert.Equal(chosen.ToArgb(), wallpaper.GetPixel(1279, 0).ToArgb());
+          // Kanji and hiragana from x = 100, the English from x = 550.
+          Assert.True(Any(wallpaper, new Rectangle(100, 25, 440, 900), pixel => pixel.ToArgb() == Color.Red.ToArgb()));
+          Assert.True(Any(wallpaper, new Rectangle(550, 25, 500, 900), pixel => pixel.ToArgb() == Color.Lime.ToArgb()));
+        }
+      }
+      finally
+      {
+        background.SetValue(null, startColor);
+      }
+    }
+
+    /// <summary>
+    /// Chooses the font and the colour at that index of the font dialog's colour list.
+    /// </summary>
+    private static Action<Form> Font(string name, int color)
+    {
+      return dialog =>
+      {
+        ListBox[] lists = dialog.Controls.OfType<ListBox>().ToArray();
+        lists[2].SelectedItem = name;
+        lists[0].SelectedItem = "20";
+        dialog.Controls.OfType<GroupBox>().Single(g => g.Text == "Effects").Controls.OfType<ComboBox>().Single().SelectedIndex = color;
+        Press(dialog, "OK");
+      };
+    }
+
+    [Fact]
+    public void ExcelDataLoadsTheRowsAndTheNextImageDrawsThem()
+    {
+      Start();
+      Answer(FileName(Path.GetFullPath("words.xls"), "Open"), dialog => Press(dialog, "OK"));
+
+      Field<RadioButton>("radYourFile").PerformClick();
+
+      Assert.Equal(new[] { "猫", "犬", "鳥" }, Field<ArrayList>("arrYourFileJapanese").Cast<string>());
+      Assert.Equal(new[] { "ねこ. cat. ", "いぬ. dog. ", "とり. bird. " }, Field<ArrayList>("arrYourFileExplain").Cast<string>());
+      // Form1's releaseObject reports each of the three stand-in objects, which are not COM objects.
+      Assert.All(dialogs.Skip(1), box => Assert.StartsWith("Unable to release the Object", Message(box)));
+      Assert.Equal(4, dialogs.Count);
+
+      Field<Button>("btnSetNewImage").PerformClick();
+      using (Bitmap wallpaper = Wallpaper())
+        Assert.True(Any(wallpaper, new Rectangle(100, 45, 400, 400), Drawn));
+    }
+
+    [Fact]
+    public void ExitClosesTheWindow()
+    {
+      Start();
+      Field<ToolStripMenuItem>("exitToolStripMenuItem").PerformClick();
+
+      Assert.True(form.IsDisposed);
+    }
+
+    [Fact]
+    public void EscHidesTheWindowAndTheTrayIconShowsIt()
+    {
+      Start();
+      NotifyIcon tray = Field<NotifyIcon>("notifyIcon1");
+
+      Escape(Field<ComboBox>("ddlStyle"));
+      Assert.False(form.Visible);
+      Raise(tray, "OnClick");
+      Assert.True(form.Visible);
+
+      Escape(Field<Button>("btnSetNewImage"));
+      Assert.False(form.Visible);
+      Raise(tray, "OnDoubleClick");
+      Assert.True(form.Visible);
+    }
+
+    private static void Escape(Control control)
+    {
+      typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(Keys.Escape) });
+    }
+
+    private static void Raise(NotifyIcon icon, string method)
+    {
+      typeof(NotifyIcon).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(icon, new object[] { EventArgs.Empty });
     }
   }
 }
