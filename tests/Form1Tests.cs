@@ -275,7 +275,7 @@ namespace DesktopWallpaper.Tests
         {
           Control swatch = dialog.Controls.Cast<Control>().Single(c => c.GetType().Name == "BaseColorControl").Controls[0];
           chosen = (Color)swatch.GetType().GetProperty("InternalColor").GetValue(swatch);
-          typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(swatch, new object[] { EventArgs.Empty });
+          Raise(swatch, "OnClick", EventArgs.Empty);
           Press(dialog, "OK");
         }, Font("IPAGothic", 9), Font("DejaVu Sans", 10));
         Field<ToolStripMenuItem>("backgroundColorToolStripMenuItem").PerformClick();
@@ -346,25 +346,23 @@ namespace DesktopWallpaper.Tests
       Start();
       NotifyIcon tray = Field<NotifyIcon>("notifyIcon1");
 
-      Escape(Field<ComboBox>("ddlStyle"));
+      Raise(Field<ComboBox>("ddlStyle"), "OnKeyDown", new KeyEventArgs(Keys.Escape));
       Assert.False(form.Visible);
-      Raise(tray, "OnClick");
+      Raise(tray, "OnClick", EventArgs.Empty);
       Assert.True(form.Visible);
 
-      Escape(Field<Button>("btnSetNewImage"));
+      Raise(Field<Button>("btnSetNewImage"), "OnKeyDown", new KeyEventArgs(Keys.Escape));
       Assert.False(form.Visible);
-      Raise(tray, "OnDoubleClick");
+      Raise(tray, "OnDoubleClick", EventArgs.Empty);
       Assert.True(form.Visible);
     }
 
-    private static void Escape(Control control)
+    /// <summary>
+    /// Raises an event through the component's own non-public On... method, as its input would.
+    /// </summary>
+    private static void Raise(object target, string method, EventArgs args)
     {
-      typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(Keys.Escape) });
-    }
-
-    private static void Raise(NotifyIcon icon, string method)
-    {
-      typeof(NotifyIcon).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(icon, new object[] { EventArgs.Empty });
+      target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { args });
     }
   }
 }
