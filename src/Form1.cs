@@ -335,6 +335,7 @@ namespace DesktopWallpaper
 
       // Dispose of object.
       g.Dispose();
+      redBrush.Dispose();
 
       return bmp;
 
@@ -785,7 +786,7 @@ namespace DesktopWallpaper
         string tmpStr = "";
         for (cCnt = 1; cCnt <= range.Columns.Count; cCnt++)
         {
-          str = (string)(range.Cells[rCnt, cCnt] as Excel.Range).Value2;
+          str = Convert.ToString((range.Cells[rCnt, cCnt] as Excel.Range).Value2);
           if (cCnt == 1)
             arrYourFileJapanese.Add(str);
           else

@@ -320,8 +320,9 @@ namespace DesktopWallpaper.Tests
 
       Field<RadioButton>("radYourFile").PerformClick();
 
-      Assert.Equal(new[] { "猫", "犬", "鳥" }, Field<ArrayList>("arrYourFileJapanese").Cast<string>());
-      Assert.Equal(new[] { "ねこ. cat. ", "いぬ. dog. ", "とり. bird. " }, Field<ArrayList>("arrYourFileExplain").Cast<string>());
+      // The fourth row has an empty first cell and a number in its last cell.
+      Assert.Equal(new[] { "猫", "犬", "鳥", "" }, Field<ArrayList>("arrYourFileJapanese").Cast<string>());
+      Assert.Equal(new[] { "ねこ. cat. ", "いぬ. dog. ", "とり. bird. ", "ひゃく. 100. " }, Field<ArrayList>("arrYourFileExplain").Cast<string>());
       // Form1's releaseObject reports each of the three stand-in objects, which are not COM objects.
       Assert.All(dialogs.Skip(1), box => Assert.StartsWith("Unable to release the Object", Message(box)));
       Assert.Equal(4, dialogs.Count);
