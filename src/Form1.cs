@@ -125,7 +125,6 @@ namespace DesktopWallpaper
       // Strings are appended to the list passed in, which is also returned.
       while (br.PeekChar() != -1)
       {
-        int peek = br.PeekChar();
         string tmp = br.ReadString();
         strings.Add(tmp);
       }
@@ -326,16 +325,16 @@ namespace DesktopWallpaper
       Bitmap bmp = new Bitmap(width, height, PixelFormat.Format24bppRgb);
 
       // Create a SolidBrush object.
-      SolidBrush redBrush = new SolidBrush(backgroundColor);
+      SolidBrush backgroundBrush = new SolidBrush(backgroundColor);
 
       // Create a graphics object for alteration.
       Graphics g = Graphics.FromImage(bmp);
       // Draw the filled rectangle on the graphics object.
-      g.FillRectangle(redBrush, 0, 0, bmp.Width, bmp.Height);
+      g.FillRectangle(backgroundBrush, 0, 0, bmp.Width, bmp.Height);
 
       // Dispose of object.
       g.Dispose();
-      redBrush.Dispose();
+      backgroundBrush.Dispose();
 
       return bmp;
 
@@ -347,7 +346,7 @@ namespace DesktopWallpaper
 
       Font fontJap = new Font("ＭＳ 明朝", 25);//18,20,24
       Font fontViet = new Font("Times New Roman", 15);//9
-      Font fontHira = new Font("Times New Roman", 12);//9
+      Font fontExplain = new Font("Times New Roman", 12);//9
 
       bool[] alreadyDone = new bool[Kanji.Count];
       for (int i = 0; i < Kanji.Count; i++)
@@ -391,7 +390,7 @@ namespace DesktopWallpaper
       }
       if (bSetFontVietnamese)
       {
-        fontHira = fontViet = vietnameseFont;
+        fontExplain = fontViet = vietnameseFont;
         colorPrintExplain.Color = vietnameseColor;
         colorPrintViet.Color = vietnameseColor;
       }
@@ -410,7 +409,7 @@ namespace DesktopWallpaper
         gStamp.DrawString(Kanji[ranNumber].ToString(), fontJap, colorPrintJapanese, posKanji, i * 58 + 25);
         gStamp.DrawString(Hanviet[ranNumber].ToString(), fontViet, colorPrintViet, posMean, i * 58 + 25);
         gStamp.DrawString(Hira[ranNumber].ToString(), fontJap, colorPrintHira, posHira, i * 58 + 25);
-        gStamp.DrawString(Vn[ranNumber].ToString(), fontHira, colorPrintExplain, posHira, i * 58 + 55);
+        gStamp.DrawString(Vn[ranNumber].ToString(), fontExplain, colorPrintExplain, posHira, i * 58 + 55);
         alreadyDone[ranNumber] = true;
       }
 
@@ -419,7 +418,7 @@ namespace DesktopWallpaper
       string idiom = Idiom[ranNumber2].ToString();
       Font fontIdiom = new Font("Times New Roman", 13, FontStyle.Italic);
       SolidBrush colorPrintIdiom = new SolidBrush(Color.Violet);
-      float idiomHeight = 980, idiomWidth = 100;
+      float idiomWidth = 980, idiomHeight = 100;
       float posIdiomX, posIdiomY;
       if (bmp_org.Width > 1200)
       {
@@ -431,10 +430,9 @@ namespace DesktopWallpaper
         posIdiomX = 50;
         posIdiomY = bmp_org.Height - 95;
       }
-      // RectangleF takes width before height. So idiomHeight is the 980-pixel box width and
-      // idiomWidth its 100-pixel height, and the idiom wraps inside that box. Its top is at 1024 -
-      // 134 = 890 or 768 - 95 = 673.
-      RectangleF rectIdiom = new RectangleF(posIdiomX, posIdiomY, idiomHeight, idiomWidth);
+      // The idiom wraps inside a 980 by 100 pixel box. Its top is at 1024 - 134 = 890 or
+      // 768 - 95 = 673.
+      RectangleF rectIdiom = new RectangleF(posIdiomX, posIdiomY, idiomWidth, idiomHeight);
       gStamp.DrawString(idiom, fontIdiom, colorPrintIdiom, rectIdiom);
 
       Font fontWeb = new Font("Consolas", 9, FontStyle.Italic);
@@ -451,7 +449,7 @@ namespace DesktopWallpaper
       Random rnd = new Random();
 
       Font fontJap = new Font("ＭＳ 明朝", 25);//18,20,24
-      Font fontViet = new Font("Times New Roman", 12);//9
+      Font fontExplain = new Font("Times New Roman", 12);//9
       Font fontHira = new Font("Times New Roman", 15);//9
 
       bool[] alreadyDone = new bool[Kanji.Count];
@@ -492,7 +490,7 @@ namespace DesktopWallpaper
       }
       if (bSetFontVietnamese)
       {
-        fontViet = vietnameseFont;
+        fontExplain = vietnameseFont;
         colorPrintExplain.Color = vietnameseColor;
         colorPrintViet.Color = vietnameseColor;
       }
@@ -512,7 +510,7 @@ namespace DesktopWallpaper
         // on 1280x1024, and the last of 12 rows at 663 on 1024x768.
         gStamp.DrawString(Kanji[ranNumber].ToString(), fontJap, colorPrintJapanese, posKanji, i * 58 + 25);
         gStamp.DrawString(Hira[ranNumber].ToString(), fontHira, colorPrintHira, posHira, i * 58 + 25);
-        gStamp.DrawString(English[ranNumber].ToString(), fontViet, colorPrintExplain, posEnglish, i * 58 + 25);
+        gStamp.DrawString(English[ranNumber].ToString(), fontExplain, colorPrintExplain, posEnglish, i * 58 + 25);
 
         alreadyDone[ranNumber] = true;
       }
