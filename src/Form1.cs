@@ -914,79 +914,79 @@ namespace DesktopWallpaper
     /// </summary>
     private void Form1_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void btnSetNewImage_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void btnSaveThisImage_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void btnOk_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void ddlStyle_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void rad_1280_1024_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void rad_1024_768_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void radEng_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void radVnm_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void rad2K_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void rad3K_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void rad4K_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
 
     private void radYourFile_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue == 27)
+      if (e.KeyCode == Keys.Escape)
         this.Hide();  
     }
   }
