@@ -314,13 +314,13 @@ namespace DesktopWallpaper
     /// Built when the form is constructed, so ddlStyle_SelectedIndexChanged has a bitmap to save
     /// before any image is created.
     /// </summary>
-    Bitmap myDestopBmp = gerenateBackGround(backgroundColor, 1280, 1024);
+    Bitmap myDesktopBmp = generateBackground(backgroundColor, 1280, 1024);
 
     /// <summary>
     /// Returns a new 24-bit bitmap filled with backgroundColor. The caller owns it and disposes it
     /// when replacing it.
     /// </summary>
-    static Bitmap gerenateBackGround(Color backgroundColor, int width, int height)
+    static Bitmap generateBackground(Color backgroundColor, int width, int height)
     {
       Bitmap bmp = new Bitmap(width, height, PixelFormat.Format24bppRgb);
 
@@ -608,7 +608,7 @@ namespace DesktopWallpaper
 
       // The previous bitmap is disposed here. btnSaveThisImage and ddlStyle then always work on
       // the one built below.
-      myDestopBmp.Dispose();
+      myDesktopBmp.Dispose();
       int width;
       int height;
       if (rad_1280_1024.Checked)
@@ -624,37 +624,37 @@ namespace DesktopWallpaper
 
       // backgroundColor is read when the image is built, so a colour picked from the menu shows
       // from the next image on.
-      myDestopBmp = gerenateBackGround(backgroundColor, width, height);
+      myDesktopBmp = generateBackground(backgroundColor, width, height);
 
       // When no kyu button is checked, radYourFile is the selection.
       if (radEng.Checked) //eng
       {
         if (rad2K.Checked)//english
-          printJapanese_English2Image(myDestopBmp, arr2KyuKanji2nd, arr2KyuEnglish2nd, arr2KyuHiragana2nd);
+          printJapanese_English2Image(myDesktopBmp, arr2KyuKanji2nd, arr2KyuEnglish2nd, arr2KyuHiragana2nd);
         else if (rad3K.Checked)
-          printJapanese_English2Image(myDestopBmp, arr3KyuKanji2nd, arr3KyuEnglish2nd, arr3KyuHiragana2nd);
+          printJapanese_English2Image(myDesktopBmp, arr3KyuKanji2nd, arr3KyuEnglish2nd, arr3KyuHiragana2nd);
         else if (rad4K.Checked)
-          printJapanese_English2Image(myDestopBmp, arr4KyuKanji2nd, arr4KyuEnglish2nd, arr4KyuHiragana2nd);
+          printJapanese_English2Image(myDesktopBmp, arr4KyuKanji2nd, arr4KyuEnglish2nd, arr4KyuHiragana2nd);
         else
-          printYourSentence2Image(myDestopBmp, arrYourFileJapanese, arrYourFileExplain);
+          printYourSentence2Image(myDesktopBmp, arrYourFileJapanese, arrYourFileExplain);
       }
       else//viet
       {
         if (rad2K.Checked)
-          printJapanese_Vietnamese2Image(myDestopBmp, arr2KyuKanji2nd, arr2KyuHanViet2nd, arr2KyuHiragana2nd, arr2KyuVietnamese2nd, arrIdiom2nd);
+          printJapanese_Vietnamese2Image(myDesktopBmp, arr2KyuKanji2nd, arr2KyuHanViet2nd, arr2KyuHiragana2nd, arr2KyuVietnamese2nd, arrIdiom2nd);
         else if (rad3K.Checked)
-          printJapanese_Vietnamese2Image(myDestopBmp, arr3KyuKanji2nd, arr3KyuHanViet2nd, arr3KyuHiragana2nd, arr3KyuVietnamese2nd, arrIdiom2nd);
+          printJapanese_Vietnamese2Image(myDesktopBmp, arr3KyuKanji2nd, arr3KyuHanViet2nd, arr3KyuHiragana2nd, arr3KyuVietnamese2nd, arrIdiom2nd);
         else if (rad4K.Checked)
-          printJapanese_Vietnamese2Image(myDestopBmp, arr4KyuKanji2nd, arr4KyuHanViet2nd, arr4KyuHiragana2nd, arr4KyuVietnamese2nd, arrIdiom2nd);
+          printJapanese_Vietnamese2Image(myDesktopBmp, arr4KyuKanji2nd, arr4KyuHanViet2nd, arr4KyuHiragana2nd, arr4KyuVietnamese2nd, arrIdiom2nd);
         else
-          printYourSentence2Image(myDestopBmp, arrYourFileJapanese, arrYourFileExplain);
+          printYourSentence2Image(myDesktopBmp, arrYourFileJapanese, arrYourFileExplain);
       }
 
       // The image goes to a fixed file, becomes the wallpaper, and the file is deleted once
       // SetWallpaper returns. ddlStyle_SelectedIndexChanged repeats these steps with the current
       // bitmap.
       if (!Directory.Exists("C:\\SpiceNihongoTmp")) Directory.CreateDirectory("C:\\SpiceNihongoTmp");
-      myDestopBmp.Save("C:\\SpiceNihongoTmp\\myDestopBmp.bmp", ImageFormat.Bmp);
+      myDesktopBmp.Save("C:\\SpiceNihongoTmp\\myDestopBmp.bmp", ImageFormat.Bmp);
       SetWallpaper("C:\\SpiceNihongoTmp\\myDestopBmp.bmp", ddlStyle.SelectedIndex, 0);
 
       File.Delete("C:\\SpiceNihongoTmp\\myDestopBmp.bmp");
@@ -717,13 +717,13 @@ namespace DesktopWallpaper
         switch (saveDialog.FilterIndex)
         {
           case 1:
-            this.myDestopBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
+            this.myDesktopBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
             break;
           case 2:
-            this.myDestopBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Jpeg);
+            this.myDesktopBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Jpeg);
             break;
           case 3:
-            this.myDestopBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Bmp);
+            this.myDesktopBmp.Save(fs, System.Drawing.Imaging.ImageFormat.Bmp);
             break;
         }
 
@@ -737,7 +737,7 @@ namespace DesktopWallpaper
     private void ddlStyle_SelectedIndexChanged(object sender, EventArgs e)
     {
       if (!Directory.Exists("C:\\SpiceNihongoTmp")) Directory.CreateDirectory("C:\\SpiceNihongoTmp");
-      myDestopBmp.Save("C:\\SpiceNihongoTmp\\myDestopBmp.bmp", ImageFormat.Bmp);
+      myDesktopBmp.Save("C:\\SpiceNihongoTmp\\myDestopBmp.bmp", ImageFormat.Bmp);
       SetWallpaper("C:\\SpiceNihongoTmp\\myDestopBmp.bmp", ddlStyle.SelectedIndex, 0);
       
       File.Delete("C:\\SpiceNihongoTmp\\myDestopBmp.bmp");
